@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class BikeRotator : MonoBehaviour {
+	public GameObject bikeBase;
+	private Vector2 firstPos;
+	private Vector2 lastPos;
+	
+	
+	void Start() {
+	}
+	
+	void Update() {
+		// All touches share the two fields, so a second finger overwrites the first finger's
+		// positions.
+		for (int i = 0; i < Input.touchCount; i++) {
+			if (Input.GetTouch(i).phase == TouchPhase.Began) {
+				firstPos = Input.GetTouch(i).position;
+				lastPos = Input.GetTouch(i).position;
+			}
+			
+			if (Input.GetTouch(i).phase == TouchPhase.Moved) {
+				firstPos = Input.GetTouch(i).position;
+				
+			}
+			
+			if (Input.GetTouch(i).phase == TouchPhase.Ended) {
+				// firstPos holds the latest position and lastPos the touch start, so a rightward
+				// swipe over 80 pixels turns the model one degree the other way.
+				if (firstPos.x - lastPos.x > 80) {
+					bikeBase.transform.Rotate(0, -1f, 0);
+				}
+				else if (firstPos.x - lastPos.x < -80) {
+					bikeBase.transform.Rotate(0, 1f, 0);
+				}
+				
+			}
+		}
+	}
+}
