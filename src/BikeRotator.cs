@@ -19,13 +19,13 @@ public class BikeRotator : MonoBehaviour {
 			}
 			
 			if (Input.GetTouch(i).phase == TouchPhase.Moved) {
-				firstPos = Input.GetTouch(i).position;
+				lastPos = Input.GetTouch(i).position;
 				
 			}
 			
 			if (Input.GetTouch(i).phase == TouchPhase.Ended) {
-				// firstPos holds the latest position and lastPos the touch start, so a rightward
-				// swipe over 80 pixels turns the model one degree the other way.
+				// firstPos holds the touch start and lastPos the latest position, so a leftward
+				// swipe over 80 pixels turns the model by -1 degree and a rightward one by +1.
 				if (firstPos.x - lastPos.x > 80) {
 					bikeBase.transform.Rotate(0, -1f, 0);
 				}

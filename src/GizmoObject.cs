@@ -6,10 +6,9 @@ public class GizmoObject : MonoBehaviour {
 	public float GSize = 1f;
 
 	void OnDrawGizmos() {
-		Matrix4x4 rotationMatrix = Matrix4x4.TRS(transform.position, transform.rotation, (Vector3.one * GSize));
+		Matrix4x4 rotationMatrix = Matrix4x4.TRS(transform.position, transform.rotation, Vector3.one);
 		Gizmos.matrix = rotationMatrix;
 		Gizmos.color = GColor;
-		// The matrix already scales by GSize, so GSize 2 draws a 4-unit cube.
 		Gizmos.DrawCube(Vector3.zero, (Vector3.one * GSize));
 	}
 }

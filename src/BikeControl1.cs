@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BikeControl1 : MonoBehaviour {
+
+	public static bool lights;
+}

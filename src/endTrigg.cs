@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class endTrigg : MonoBehaviour {
+
+	public static int endCount;
+}
