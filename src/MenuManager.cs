@@ -228,6 +228,7 @@ public class MenuManager : MonoBehaviour
 				DeTweenLevelSelection_0();
 				DeTweenLevelSelection_1();
 				level_sel2 = i + 1;
+				Loading.levelName = "Level" + level_sel2;
 				Application.LoadLevel("BikeSelection");
 			}
 		}

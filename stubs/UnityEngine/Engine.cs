@@ -78,7 +78,7 @@ namespace UnityEngine
 
 	public class Component : Object
 	{
-		public GameObject gameObject;
+		public GameObject gameObject { get; internal set; }
 
 		public override string name
 		{
