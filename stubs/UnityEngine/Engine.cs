@@ -87,7 +87,6 @@ namespace UnityEngine
 		}
 
 		public Transform transform { get { return gameObject.transform; } }
-		public string tag { get { return gameObject.tag; } }
 		public GUIText guiText { get { return GetComponent<GUIText>(); } }
 
 		public T GetComponent<T>() where T : Component
