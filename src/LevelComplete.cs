@@ -48,9 +48,9 @@ public class LevelComplete : MonoBehaviour
             PlayerPrefs.SetInt("UnlockLevels", this.unlockLevel);
         }
         this.new_Level_Score = 500;
-        // The static total is only the fallback. Once "Total_Coins" is saved, the stored value
-        // replaces whatever was collected in memory.
-        LevelComplete.new_total_Coins = PlayerPrefs.GetInt("Total_Coins", LevelComplete.new_total_Coins);
+        // The static holds the coins picked up since the last save; they are added to the stored
+        // total.
+        LevelComplete.new_total_Coins = PlayerPrefs.GetInt("Total_Coins") + LevelComplete.new_total_Coins;
         LevelComplete.new_Total_Score = PlayerPrefs.GetInt("Total_Score", LevelComplete.new_Total_Score);
         // Each completion adds a flat 8000 coins and 500 score, saved at once. For example, 1000
         // saved coins become 9000.
@@ -89,6 +89,7 @@ public class LevelComplete : MonoBehaviour
         this.congrats.transform.position = new Vector3(1.5f, 0.67f, 5f);
         this.score.guiText.text = string.Empty + this.new_Level_Score;
         this.totalCoins.guiText.text = string.Empty + LevelComplete.new_total_Coins;
+        LevelComplete.new_total_Coins = 0;
         this.totalScore.guiText.text = string.Empty + LevelComplete.new_Total_Score;
         // Order of events: the tween at 0.2s, Test1 at 1s, the ad at 1.2s.
         base.Invoke("TweenLevelComplete", 0.2f);

@@ -42,9 +42,10 @@ public class RaceManager : MonoBehaviour {
 			// Positions start at 1, so rank 1 fills slot 0.
 			carOrder[car.GetCarPosition(allCars)-1] = car;
 			if (BikeControl.biker2.position != null){
-				// The label is rewritten for every car, so the last car in allCars sets the place
-				// shown.
-				BikeControl.biker2.position.guiText.text = "" + car.GetCarPosition(allCars) + "    " + allCars.Length;
+				// Only the player's car writes its place to the label.
+				if (car.gameObject.tag == "Player"){
+					BikeControl.biker2.position.guiText.text = "" + car.GetCarPosition(allCars) + "    " + allCars.Length;
+				}
 			}
 			else{return;}
 		}

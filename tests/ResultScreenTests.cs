@@ -12,12 +12,12 @@ public class ResultScreenTests : Session
 		PlayerPrefs.SetInt("Total_Coins", 1000);
 		PlayerPrefs.SetInt("Total_Score", 200);
 		MenuManager.level_sel2 = 3;
-		Play("load Level3", "load LevelComplete", "wait 2");
+		Play("load Level3", "enter Motorbike Coin_500", "load LevelComplete", "wait 2");
 		Assert.Equal(expected, PlayerPrefs.GetInt("UnlockLevels"));
-		Assert.Equal(9000, PlayerPrefs.GetInt("Total_Coins"));
+		Assert.Equal(9100, PlayerPrefs.GetInt("Total_Coins"));
 		Assert.Equal(700, PlayerPrefs.GetInt("Total_Score"));
 		Assert.True(Object("totalCoins").activeInHierarchy);
-		Assert.Equal("9000", Object("totalCoins").GetComponent<GUIText>().text);
+		Assert.Equal("9100", Object("totalCoins").GetComponent<GUIText>().text);
 		Assert.Equal(0.18f, At("home").y);
 		Assert.Contains("ad shown", Printed);
 	}

@@ -20,6 +20,7 @@ public abstract class Session : IDisposable
 		Screen.height = 800;
 		Time.timeScale = 1f;
 		MenuManager.selectMenu = 0;
+		LevelComplete.new_total_Coins = 0;
 	}
 
 	public void Dispose()
