@@ -4,25 +4,17 @@ public class CoinScript : MonoBehaviour
 {
     public bool isCollected;
 
-    public CoinScript()
-    {
-        return;
-    }
-
     private void Start()
     {
-        return;
     }
 
     private void Update()
     {
-        return;
     }
 
     private void Collected()
     {
         this.isCollected = false;
-        return;
     }
 
     private void OnTriggerEnter(Collider col)

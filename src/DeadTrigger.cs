@@ -4,19 +4,12 @@ public class DeadTrigger : MonoBehaviour
 {
     public bool trigger;
 
-    public DeadTrigger()
-    {
-        return;
-    }
-
     private void Start()
     {
-        return;
     }
 
     private void Update()
     {
-        return;
     }
 
     /// <summary>

@@ -53,7 +53,6 @@ public class GameWin : MonoBehaviour
             print("more games");
             Application.OpenURL("market://search?q=pub:Example Studio");
         }
-        return;
     }
 
     /// <summary>
@@ -64,6 +63,5 @@ public class GameWin : MonoBehaviour
     private void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
     {
         guitextureName.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
-        return;
     }
 }

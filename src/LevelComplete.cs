@@ -99,7 +99,6 @@ public class LevelComplete : MonoBehaviour
 
     private void Test1()
     {
-        return;
     }
 
     private void Update()
@@ -139,7 +138,6 @@ public class LevelComplete : MonoBehaviour
             print("MoreGames Clicked");
             Application.OpenURL("market://search?q=pub:Example Studio");
         }
-        return;
     }
 
     private void ScoreNcoins()
@@ -147,7 +145,6 @@ public class LevelComplete : MonoBehaviour
         this.score.gameObject.SetActive(true);
         this.totalCoins.gameObject.SetActive(true);
         this.totalScore.gameObject.SetActive(true);
-        return;
     }
 
     private void TweenLevelComplete()
@@ -162,12 +159,10 @@ public class LevelComplete : MonoBehaviour
         iTween.MoveTo(this.facebook.gameObject, iTween.Hash(new object[] { "y", 0.17f, "time", 0.75f, "delay", 0.25f, "easetype", iTween.EaseType.easeInOutBack }));
         iTween.MoveTo(this.next.gameObject, iTween.Hash(new object[] { "y", 0.17f, "time", 0.75f, "delay", 0.3f, "easetype", iTween.EaseType.easeInOutBack }));
         iTween.MoveTo(this.retry.gameObject, iTween.Hash(new object[] { "y", 0.17f, "time", 0.75f, "delay", 0.35f, "easetype", iTween.EaseType.easeInOutBack }));
-        return;
     }
 
     private void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
     {
         guitextureName.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
-        return;
     }
 }

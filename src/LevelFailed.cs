@@ -92,12 +92,10 @@ public class LevelFailed : MonoBehaviour
             print("LevelFailed_MoreGames");
             Application.OpenURL("market://search?q=pub:Example Studio");
         }
-        return;
     }
 
     private void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
     {
         guitextureName.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
-        return;
     }
 }

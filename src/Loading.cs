@@ -35,6 +35,5 @@ public class Loading : MonoBehaviour
     private void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
     {
         guitextureName.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
-        return;
     }
 }
