@@ -28,11 +28,9 @@ public class GameWin : MonoBehaviour
     private void Start()
     {
         this.allTextures = base.transform.GetComponentsInChildren<GUITexture>();
-        int num = 0;
-        while (num < this.allTextures.Length)
+        for (int i = 0; i < this.allTextures.Length; i++)
         {
-            this.GuiTextureSizer(this.allTextures[num], this.allTextures[num].pixelInset.width, this.allTextures[num].pixelInset.height);
-            num++;
+            this.GuiTextureSizer(this.allTextures[i], this.allTextures[i].pixelInset.width, this.allTextures[i].pixelInset.height);
         }
         this.patch.transform.position = new Vector3(0.125f, 0.22f, 1f);
         this.title.transform.position = new Vector3(0.25f, 0.65f, 5f);

@@ -71,11 +71,9 @@ public class LevelComplete : MonoBehaviour
         this.totalCoins.transform.position = new Vector3(0.16f, 0.51f, 6f);
         this.totalScore.transform.position = new Vector3(0.75f, 0.49f, 6f);
         this.allTextures = base.transform.GetComponentsInChildren<GUITexture>();
-        int num2 = 0;
-        while (num2 < this.allTextures.Length)
+        for (int i = 0; i < this.allTextures.Length; i++)
         {
-            this.GuiTextureSizer(this.allTextures[num2], this.allTextures[num2].pixelInset.width, this.allTextures[num2].pixelInset.height);
-            num2++;
+            this.GuiTextureSizer(this.allTextures[i], this.allTextures[i].pixelInset.width, this.allTextures[i].pixelInset.height);
         }
         // These are start points outside the 0..1 viewport. TweenLevelComplete slides the images
         // in from here.

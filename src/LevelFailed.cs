@@ -32,11 +32,9 @@ public class LevelFailed : MonoBehaviour
         // Sizing and placement run in Awake so the screen is laid out before the first frame
         // draws.
         this.allTextures = base.transform.GetComponentsInChildren<GUITexture>();
-        int num = 0;
-        while (num < this.allTextures.Length)
+        for (int i = 0; i < this.allTextures.Length; i++)
         {
-            this.GuiTextureSizer(this.allTextures[num], this.allTextures[num].pixelInset.width, this.allTextures[num].pixelInset.height);
-            num++;
+            this.GuiTextureSizer(this.allTextures[i], this.allTextures[i].pixelInset.width, this.allTextures[i].pixelInset.height);
         }
         this.bg_back.transform.position = new Vector3(0f, 0f, 0f);
         this.patch.transform.position = new Vector3(0f, 0.25f, 1f);
