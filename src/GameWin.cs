@@ -58,8 +58,8 @@ public class GameWin : MonoBehaviour
     /// 1920x1080 becomes 384x172.8. Position resets to 0,0. It reads the current inset, so a second
     /// call would scale it again.
     /// </summary>
-    private void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
+    private void GuiTextureSizer(GUITexture guiTexture, float textureWidth, float textureHeight)
     {
-        guitextureName.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
+        guiTexture.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
     }
 }

@@ -159,8 +159,8 @@ public class LevelComplete : MonoBehaviour
         iTween.MoveTo(this.retry.gameObject, iTween.Hash(new object[] { "y", 0.17f, "time", 0.75f, "delay", 0.35f, "easetype", iTween.EaseType.easeInOutBack }));
     }
 
-    private void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
+    private void GuiTextureSizer(GUITexture guiTexture, float textureWidth, float textureHeight)
     {
-        guitextureName.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
+        guiTexture.pixelInset = new Rect(0, 0, Screen.width * (textureWidth / this.buildTexPageWidth), Screen.height * (textureHeight / this.buildTexPageHeight));
     }
 }

@@ -581,8 +581,8 @@ public class MenuManager : MonoBehaviour
 		}
 	}
 
-	void GuiTextureSizer(GUITexture guitextureName, float textureWidth, float textureHeight)
+	void GuiTextureSizer(GUITexture guiTexture, float textureWidth, float textureHeight)
 	{
-		guitextureName.pixelInset = new Rect(0f, 0f, Screen.width * (textureWidth / buildTexPageWidth), Screen.height * (textureHeight/ buildTexPageHeight));
+		guiTexture.pixelInset = new Rect(0f, 0f, Screen.width * (textureWidth / buildTexPageWidth), Screen.height * (textureHeight/ buildTexPageHeight));
 	}
 }
