@@ -18,8 +18,8 @@ public class Loading : MonoBehaviour
 
     private void Start()
     {
-        // Passing the full 1280x800 makes the image fill the whole screen at any resolution.
-        this.GuiTextureSizer(this.loading, 1280f, 800f);
+        // Passing the full build page size makes the image fill the whole screen at any resolution.
+        this.GuiTextureSizer(this.loading, this.buildTexPageWidth, this.buildTexPageHeight);
     }
 
     private void Update()
